@@ -265,11 +265,11 @@ namespace TimeSprite2
 
 			System.DayOfWeek rv;
 
-			sr = RelativeDay - firstDayOfWeek;
+			sr = RelativeDay + firstDayOfWeek;
 
-			if (sr < 0)
+			if (sr > 6)
 			{
-				sr = sr + 7;
+				sr = sr - 7;
 			}
 
 			rv = (System.DayOfWeek)sr;
@@ -281,11 +281,11 @@ namespace TimeSprite2
 		{
 			int rd;
 			int rv;
-			rd = (int)(SystemDay) + firstDayOfWeek;
+			rd = (int)(SystemDay) - firstDayOfWeek;
 
-			if (rd > 6)
+			if (rd < 0)
 			{
-				rd = rd - 7;
+				rd = rd + 7;
 			}
 
 			rv = rd;

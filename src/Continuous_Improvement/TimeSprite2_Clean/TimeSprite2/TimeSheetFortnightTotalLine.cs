@@ -16,6 +16,7 @@ namespace TimeSprite2
         public TimeSheetTotalLine(TimeSheetWeek Week)
         {
             week = Week;
+            parent = Week;
         }
 
         public string LineHeader

@@ -16,6 +16,7 @@ namespace TimeSprite2
 		public TimeSheetMonthTotalLine(TimeSheetMonth Month)
 		{
 			month = Month;
+			parent = Month;
 		}
 
 		public string LineHeader
