@@ -5,26 +5,26 @@ public class TimeFmt
 	public static string TimeString(System.Int32 minutes, bool Decimal)
 	{
 
-		System.TimeSpan stsp = System.TimeSpan.FromMinutes(minutes);
+		System.TimeSpan span = System.TimeSpan.FromMinutes(minutes);
 
 
 		string rv;
 		int days;
-		days = stsp.Days;
+		days = span.Days;
 		if(Decimal)
 		{
 			float hr;
-			hr = stsp.Hours + (days * 24);
-			hr = hr + (stsp.Minutes / 60f);
+			hr = span.Hours + (days * 24);
+			hr = hr + (span.Minutes / 60f);
 			rv = hr.ToString("###0.0");
 		}
 		else
 		{
-			int zhr;
-			int zmin;
-			zhr = stsp.Hours + (days * 24);
-			zmin = stsp.Minutes;
-			rv = zhr.ToString("###0") + ":" + zmin.ToString("00");
+			int hr;
+			int min;
+			hr = span.Hours + (days * 24);
+			min = span.Minutes;
+			rv = hr.ToString("###0") + ":" + min.ToString("00");
 		}
 
 		return rv;

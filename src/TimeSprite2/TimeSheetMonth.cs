@@ -97,15 +97,15 @@ namespace TimeSprite2
 			//' If the group exists, the time will be added to the existing group
 			//' Otherwise a new group will be created
 			//'
-			TimeSheetMonthLine x = null;
-			x = (TimeSheetMonthLine)this.groups[Group];
-			if (x == null)
+			TimeSheetMonthLine grp = null;
+			grp = (TimeSheetMonthLine)this.groups[Group];
+			if (grp == null)
 			{
-				x = new TimeSheetMonthLine(Group, this);
-				this.children.Add(x);
-				this.groups[x.Groupname] = x;
+				grp = new TimeSheetMonthLine(Group, this);
+				this.children.Add(grp);
+				this.groups[grp.Groupname] = grp;
 			}
-			x.AddTime(Time);
+			grp.AddTime(Time);
 		}
 	}
 }
