@@ -59,10 +59,9 @@ namespace TimeSprite2
 		{
 			bool retval;
 
-			bool x = base.CompleteEdit();
+			retval = base.CompleteEdit();
 			// The treeview should be getting refreshed  - but it isn't - FORCE the issue
 			this.PerformLayout();
-			retval = x;
 			return retval;
 		}
 	}

@@ -23,18 +23,9 @@ namespace TimeSprite2
 		public TimeSheetLine(string GroupName, object Parent)
 		{
 
-			int[] zt = null;
 			this.groupName = GroupName;
 			this.parent = Parent;
-			zt = new int[7];
-			zt[0] = 0;
-			zt[1] = 0;
-			zt[2] = 0;
-			zt[3] = 0;
-			zt[4] = 0;
-			zt[5] = 0;
-			zt[6] = 0;
-			this.times = zt;
+			this.times = new int[7];
 			this.total = 0;
 
 		}

@@ -5,11 +5,6 @@ namespace TimeSprite2
 
     internal class TimeSheetLineComparer : IComparer
     {
-        public TimeSheetLineComparer()
-            : base()
-        {
-        }
-
         public virtual int Compare(object x, object y)
         {
             if (x == y)

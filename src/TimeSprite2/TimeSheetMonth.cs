@@ -16,10 +16,7 @@ namespace TimeSprite2
 		public TimeSheetMonth(System.DateTime Entry)
 		{
 
-			System.DateTime cDate;
-			cDate = Entry.AddDays((Entry.Day - 1) * -1).Date;
-
-			this.monthStart = cDate;
+			this.monthStart = Entry.AddDays((Entry.Day - 1) * -1).Date;
 
 			this.children = new System.Collections.ArrayList();
 			this.children.Add(new TimeSheetMonthTotalLine(this));
@@ -35,9 +32,7 @@ namespace TimeSprite2
 		{
 			get
 			{
-				TimeSheetMonthLineComparer itemComparer = null;
-				itemComparer = new TimeSheetMonthLineComparer();
-				this.children.Sort(itemComparer);
+				this.children.Sort(new TimeSheetMonthLineComparer());
 				System.Collections.ArrayList rv;
 				rv = this.children;
 				return rv;
@@ -60,9 +55,7 @@ namespace TimeSprite2
 			{
 
 				System.DateTime rv;
-				System.DateTime preend;
-				preend = this.monthStart.AddMonths(1);
-				rv = preend.AddTicks(-1);
+				rv = this.monthStart.AddMonths(1).AddTicks(-1);
 				return rv;
 			}
 		}
@@ -73,9 +66,7 @@ namespace TimeSprite2
 			{
 
 				string rv;
-				System.DateTime Dummy;
-				Dummy = this.Start;
-				rv = Dummy.ToString("MMMM yyyy");
+				rv = this.Start.ToString("MMMM yyyy");
 				return rv;
 			}
 		}

@@ -13,43 +13,10 @@ namespace TimeSprite2
 
 		public TimeSheetMonthLine(string GroupName, object Parent)
 		{
-			int[] zt = null;
 			this.groupName = GroupName;
 			this.parent = Parent;
-			zt = new int[32];
-			zt[0] = -999999;
-			zt[1] = 0;
-			zt[2] = 0;
-			zt[3] = 0;
-			zt[4] = 0;
-			zt[5] = 0;
-			zt[6] = 0;
-			zt[7] = 0;
-			zt[8] = 0;
-			zt[9] = 0;
-			zt[10] = 0;
-			zt[11] = 0;
-			zt[12] = 0;
-			zt[13] = 0;
-			zt[14] = 0;
-			zt[15] = 0;
-			zt[16] = 0;
-			zt[17] = 0;
-			zt[18] = 0;
-			zt[19] = 0;
-			zt[20] = 0;
-			zt[21] = 0;
-			zt[22] = 0;
-			zt[23] = 0;
-			zt[24] = 0;
-			zt[25] = 0;
-			zt[26] = 0;
-			zt[27] = 0;
-			zt[28] = 0;
-			zt[29] = 0;
-			zt[30] = 0;
-			zt[31] = 0;
-			this.times = zt;
+			this.times = new int[32];
+			this.times[0] = -999999;
 			this.total = 0;
 
 		}

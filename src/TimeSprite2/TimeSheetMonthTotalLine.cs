@@ -52,7 +52,7 @@ namespace TimeSprite2
 			int			n;
 
 			n = GetMinutesColumn(Column);
-			if (n > 0)	retval = TimeFmt.TimeString(GetMinutesColumn(Column));
+			if (n > 0)	retval = TimeFmt.TimeString(n);
 			else		retval = string.Empty;
 
 			return retval;

@@ -27,9 +27,7 @@ namespace TimeSprite2
 		{
 			get
 			{
-				TimeSheetLineComparer cmp = null;
-				cmp = new TimeSheetLineComparer();
-				children.Sort(cmp);
+				children.Sort(new TimeSheetLineComparer());
 				return children;
 			}
 		}
